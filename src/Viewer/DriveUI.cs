@@ -1,0 +1,7 @@
+namespace Viewer
+{
+    public class DriveUI
+    {
+        public enum DRIVEGROUP { UNKNOWN, FIXED, REMOVABLE }
+    }
+}
