@@ -45,18 +45,17 @@ namespace IRC.vmedia {
                         break;
                     }
                     // Add to our device list
-                    MountPoint mp = new MountPoint(grp, drive, dev, statusBarCallback, getVmPath, msg, ml, rml);
-                    this.Add((MountPoint)mp);
+                    this.Add(new MountPoint(grp, drive, dev, statusBarCallback, getVmPath, msg, ml, rml));
                 }
                 // Always add the floppies
-                this.Add((MountPoint)new MountPoint(DriveUI.DRIVEGROUP.REMOVABLE, 7, statusBarCallback, getVmPath, msg, ml, rml));
-                this.Add((MountPoint)new MountPoint(DriveUI.DRIVEGROUP.REMOVABLE, 3, statusBarCallback, getVmPath, msg, ml, rml));
-                this.Add((MountPoint)new MountPoint(disconnectUrl, DriveUI.DRIVEGROUP.REMOVABLE,
+                this.Add(new MountPoint(DriveUI.DRIVEGROUP.REMOVABLE, 7, statusBarCallback, getVmPath, msg, ml, rml));
+                this.Add(new MountPoint(DriveUI.DRIVEGROUP.REMOVABLE, 3, statusBarCallback, getVmPath, msg, ml, rml));
+                this.Add(new MountPoint(disconnectUrl, DriveUI.DRIVEGROUP.REMOVABLE,
                                                     statusBarCallback, getVmPath, msg, ml, rml));
                 // Always add the fixed drives
-                this.Add((MountPoint)new MountPoint(DriveUI.DRIVEGROUP.FIXED, 3,
+                this.Add(new MountPoint(DriveUI.DRIVEGROUP.FIXED, 3,
                                                     statusBarCallback, getVmPath, msg, ml, rml));
-                this.Add((MountPoint)new MountPoint(disconnectUrl, DriveUI.DRIVEGROUP.FIXED,
+                this.Add(new MountPoint(disconnectUrl, DriveUI.DRIVEGROUP.FIXED,
                                                     statusBarCallback, getVmPath, msg, ml, rml));
             } catch (Exception ex) {
     			Trace.WriteLine(ex.Message);
